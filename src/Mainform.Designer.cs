@@ -62,6 +62,7 @@ namespace QuaneRio
             this.conmenu_Exit = new System.Windows.Forms.ToolStripMenuItem();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.appstart = new QuaneRio.AppStart();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.tabMain.SuspendLayout();
@@ -564,5 +565,6 @@ namespace QuaneRio
         private System.Windows.Forms.ToolStripMenuItem conmenu_Exit;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.NotifyIcon notifyIcon1;
+        private AppStart appstart;
     }
 }

@@ -219,9 +219,9 @@ namespace QuaneRio
             if (worker.IsBusy)
             {
                 worker.CancelAsync();
-                // UI messages keep being pumped until the worker picks up the cancel request, so
-                // progress and completion events can still run meanwhile.
-                while (worker.CancellationPending)
+                // UI messages keep being pumped until the worker has ended, so its progress and
+                // completion events still run meanwhile.
+                while (worker.IsBusy)
                     Application.DoEvents();
             }
         }
@@ -260,7 +260,7 @@ namespace QuaneRio
                 // user clicking a button. The checkbox is enabled only for registered users.
                 if (this.chkAutomaticallyRepairErrors.Checked)
                 {
-                    btnRepairProblems_Click(this, null);
+                    btnRepairProblems2_Click(this, null);
                 }
             }
             else

@@ -237,7 +237,7 @@ namespace QuaneRio
                         0
                         );
 
-                    this.numMonthlyInterval.Value = (trigger as MonthlyTrigger).IntervalMinutes;
+                    this.numMonthlyInterval.Value = (trigger as MonthlyTrigger).Days[0];
 
                     // The same name matching is used for months. The list items come from
                     // MonthsOfTheYear names, so they match the parts of the flags string.
@@ -351,7 +351,7 @@ namespace QuaneRio
                         f |= (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), day, true);
                     }
                     t = new WeeklyTrigger((short)dtpScheduleStartTime.Value.Hour,
-                         (short)dtpScheduleStartTime.Value.Minute, f);
+                         (short)dtpScheduleStartTime.Value.Minute, f, (short)numWeeklyInterval.Value);
                     break;
 
                 
@@ -406,6 +406,7 @@ namespace QuaneRio
                     t = new OnIdleTrigger();
                     break;
             }
+            if (cboScheduleInterval.SelectedIndex < 3) t.BeginDate = dtpScheduleStartDate.Value.Date;
             ScheduledTasks ts = new ScheduledTasks();
 
             // A null result is treated as "no task with this name", which sends the code to the
