@@ -166,18 +166,11 @@ namespace QuaneRio.Controls
         /// </summary>
         private GraphicsPath Outline(Rectangle rect)
         {
-            GraphicsPath path = new GraphicsPath();
             int d = Math.Min(roundedCornerWidth * 2, Math.Min(rect.Width, rect.Height));
-            if (!rounded || d < 2)
-            {
-                path.AddRectangle(rect);
-                return path;
-            }
-            path.AddArc(rect.X, rect.Y, d, d, 180, 90);
-            path.AddArc(rect.Right - d, rect.Y, d, d, 270, 90);
-            path.AddArc(rect.Right - d, rect.Bottom - d, d, d, 0, 90);
-            path.AddArc(rect.X, rect.Bottom - d, d, d, 90, 90);
-            path.CloseFigure();
+            if (rounded && d >= 2)
+                return GlassButton.RoundedRectangle(rect, d / 2);
+            GraphicsPath path = new GraphicsPath();
+            path.AddRectangle(rect);
             return path;
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -9,7 +8,6 @@ namespace QuaneRio.Tests
     public class ManageStartupsTests
     {
         const string RunKey = "Software\\Microsoft\\Windows\\CurrentVersion\\Run";
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         static ListViewItem Find(ListView list, string name)
         {
@@ -33,7 +31,7 @@ namespace QuaneRio.Tests
                 using (ManageStartupsControl control = new ManageStartupsControl())
                 {
                     control.RefreshData();
-                    ListView list = (ListView)typeof(ManageStartupsControl).GetField("lstStartups", Private).GetValue(control);
+                    ListView list = TestHelper.Get<ListView>(control, "lstStartups");
                     ListViewItem a = Find(list, "QuaneRioTestRunA");
                     Assert.NotNull(a);
                     Assert.NotNull(Find(list, "QuaneRioTestRunB"));
@@ -41,7 +39,7 @@ namespace QuaneRio.Tests
                     Assert.Equal("HKEY_CURRENT_USER\\" + RunKey, a.SubItems[2].Text, ignoreCase: true);
 
                     a.Checked = true;
-                    typeof(ManageStartupsControl).GetMethod("btnRemove_Click", Private).Invoke(control, new object[] { null, EventArgs.Empty });
+                    TestHelper.Call(control, "btnRemove_Click", null, EventArgs.Empty);
 
                     Assert.Null(Find(list, "QuaneRioTestRunA"));
                     Assert.NotNull(Find(list, "QuaneRioTestRunB"));

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using KNOCKS.WinControls.Grids;
 using QuaneRio.Framework;
@@ -42,7 +41,7 @@ namespace QuaneRio.Tests
                 using (ScanControl control = new ScanControl())
                 {
                     BoundGrid grid = BindResults(control);
-                    Column colSelected = GetField<Column>(control, "colSelected");
+                    Column colSelected = TestHelper.Get<Column>(control, "colSelected");
                     CleaningInfo target = items[2];
                     Row targetRow = null;
                     foreach (Row row in grid.Rows)
@@ -55,9 +54,9 @@ namespace QuaneRio.Tests
                     Point point = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
                     Assert.True(grid.ClientRectangle.Contains(point));
                     MouseEventArgs args = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
-                    CallControlMethod(grid, "OnMouseDown", args);
-                    CallControlMethod(grid, "OnMouseUp", args);
-                    CallControlMethod(grid, "OnMouseClick", args);
+                    TestHelper.Call(grid, "OnMouseDown", args);
+                    TestHelper.Call(grid, "OnMouseUp", args);
+                    TestHelper.Call(grid, "OnMouseClick", args);
 
                     Assert.False(target.Selected);
                     Assert.True(items[0].Selected && items[1].Selected && items[3].Selected);
@@ -78,7 +77,7 @@ namespace QuaneRio.Tests
                 using (ScanControl control = new ScanControl())
                 {
                     BoundGrid grid = BindResults(control);
-                    BindingSource bindingSource = GetField<BindingSource>(control, "bindingSource");
+                    BindingSource bindingSource = TestHelper.Get<BindingSource>(control, "bindingSource");
 
                     items.Add(new CleaningInfo { PluginName = "Fonts", ErrorMessage = "f1", Selected = true });
                     bindingSource.ResetBindings(false);
@@ -109,10 +108,10 @@ namespace QuaneRio.Tests
 
         private static BoundGrid BindResults(ScanControl control)
         {
-            BindingSource bindingSource = GetField<BindingSource>(control, "bindingSource");
+            BindingSource bindingSource = TestHelper.Get<BindingSource>(control, "bindingSource");
             bindingSource.DataSource = AppInstance.Instance.ItemsToClean;
             bindingSource.ResetBindings(false);
-            return GetField<BoundGrid>(control, "grdErrors");
+            return TestHelper.Get<BoundGrid>(control, "grdErrors");
         }
 
         /// <summary>
@@ -127,16 +126,6 @@ namespace QuaneRio.Tests
                 rows.Add(groupRow != null ? "[" + groupRow.Text + "]" : ((CleaningInfo)row.DataItem).ErrorMessage);
             }
             return rows.ToArray();
-        }
-
-        private static T GetField<T>(ScanControl control, string name)
-        {
-            return (T)typeof(ScanControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
-        }
-
-        private static void CallControlMethod(Control control, string name, MouseEventArgs args)
-        {
-            typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -31,19 +29,9 @@ namespace QuaneRio.Tests
             return Path.Combine(folder, name + ".job");
         }
 
-        private static T Get<T>(SchedularControl page, string field)
-        {
-            return (T)typeof(SchedularControl).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-        }
-
-        private static void Call(SchedularControl page, string method, params object[] args)
-        {
-            typeof(SchedularControl).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, args);
-        }
-
         private static void Click(SchedularControl page, string handler)
         {
-            Call(page, handler, null, EventArgs.Empty);
+            TestHelper.Call(page, handler, null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -51,7 +39,7 @@ namespace QuaneRio.Tests
         /// </summary>
         private static void Select(SchedularControl page, string name)
         {
-            ComboBox list = Get<ComboBox>(page, "cboSchedules");
+            ComboBox list = TestHelper.Get<ComboBox>(page, "cboSchedules");
             list.SelectedIndex = list.Items.Add(name);
         }
 
@@ -75,20 +63,20 @@ namespace QuaneRio.Tests
         private static SchedularControl NewPage(int kind, bool dayOfWeek)
         {
             SchedularControl page = new SchedularControl();
-            Get<ComboBox>(page, "cboScheduleInterval").SelectedIndex = kind;
-            Get<RadioButton>(page, "radioMonthly1").Checked = !dayOfWeek;
-            Get<RadioButton>(page, "radioMonthly2").Checked = dayOfWeek;
-            Get<DateTimePicker>(page, "dtpScheduleStartTime").Value = DateTime.Today.AddHours(7).AddMinutes(42);
-            Get<DateTimePicker>(page, "dtpScheduleStartDate").Value = startDate;
-            Get<DateTimePicker>(page, "dtpOnce").Value = onceDate;
-            Get<NumericUpDown>(page, "dtpDailyInterval").Value = 3;
-            Get<NumericUpDown>(page, "numWeeklyInterval").Value = 2;
-            Get<NumericUpDown>(page, "numMonthlyInterval").Value = 17;
-            Get<NumericUpDown>(page, "numIdleInterval").Value = 25;
-            Get<ComboBox>(page, "cboMonthlyDaysInterval").SelectedIndex = 2;
-            Get<ComboBox>(page, "cboMonthlyDaysNames").SelectedItem = "Thursday";
-            Check(Get<CheckedListBox>(page, "lstWeeklyDayNames"), "Monday", "Friday");
-            Check(Get<CheckedListBox>(page, "lstMonthlyMonthNames"), "March", "October");
+            TestHelper.Get<ComboBox>(page, "cboScheduleInterval").SelectedIndex = kind;
+            TestHelper.Get<RadioButton>(page, "radioMonthly1").Checked = !dayOfWeek;
+            TestHelper.Get<RadioButton>(page, "radioMonthly2").Checked = dayOfWeek;
+            TestHelper.Get<DateTimePicker>(page, "dtpScheduleStartTime").Value = DateTime.Today.AddHours(7).AddMinutes(42);
+            TestHelper.Get<DateTimePicker>(page, "dtpScheduleStartDate").Value = startDate;
+            TestHelper.Get<DateTimePicker>(page, "dtpOnce").Value = onceDate;
+            TestHelper.Get<NumericUpDown>(page, "dtpDailyInterval").Value = 3;
+            TestHelper.Get<NumericUpDown>(page, "numWeeklyInterval").Value = 2;
+            TestHelper.Get<NumericUpDown>(page, "numMonthlyInterval").Value = 17;
+            TestHelper.Get<NumericUpDown>(page, "numIdleInterval").Value = 25;
+            TestHelper.Get<ComboBox>(page, "cboMonthlyDaysInterval").SelectedIndex = 2;
+            TestHelper.Get<ComboBox>(page, "cboMonthlyDaysNames").SelectedItem = "Thursday";
+            Check(TestHelper.Get<CheckedListBox>(page, "lstWeeklyDayNames"), "Monday", "Friday");
+            Check(TestHelper.Get<CheckedListBox>(page, "lstMonthlyMonthNames"), "March", "October");
             return page;
         }
 
@@ -112,27 +100,27 @@ namespace QuaneRio.Tests
                 Assert.True(File.Exists(FileOf(name)));
 
                 SchedularControl loaded = new SchedularControl();
-                Get<DateTimePicker>(loaded, "dtpScheduleStartTime").Value = DateTime.Today;
+                TestHelper.Get<DateTimePicker>(loaded, "dtpScheduleStartTime").Value = DateTime.Today;
                 Select(loaded, name + ".job");
-                Assert.Equal(kind, Get<ComboBox>(loaded, "cboScheduleInterval").SelectedIndex);
-                DateTime time = Get<DateTimePicker>(loaded, "dtpScheduleStartTime").Value;
+                Assert.Equal(kind, TestHelper.Get<ComboBox>(loaded, "cboScheduleInterval").SelectedIndex);
+                DateTime time = TestHelper.Get<DateTimePicker>(loaded, "dtpScheduleStartTime").Value;
                 if (kind < 4) Assert.Equal("07:42", time.ToString("HH:mm"));
-                if (kind < 3) Assert.Equal(startDate, Get<DateTimePicker>(loaded, "dtpScheduleStartDate").Value.Date);
-                if (kind == 0) Assert.Equal(3m, Get<NumericUpDown>(loaded, "dtpDailyInterval").Value);
+                if (kind < 3) Assert.Equal(startDate, TestHelper.Get<DateTimePicker>(loaded, "dtpScheduleStartDate").Value.Date);
+                if (kind == 0) Assert.Equal(3m, TestHelper.Get<NumericUpDown>(loaded, "dtpDailyInterval").Value);
                 if (kind == 1)
                 {
-                    Assert.Equal(2m, Get<NumericUpDown>(loaded, "numWeeklyInterval").Value);
-                    Assert.Equal("Monday,Friday", Checked(Get<CheckedListBox>(loaded, "lstWeeklyDayNames")));
+                    Assert.Equal(2m, TestHelper.Get<NumericUpDown>(loaded, "numWeeklyInterval").Value);
+                    Assert.Equal("Monday,Friday", Checked(TestHelper.Get<CheckedListBox>(loaded, "lstWeeklyDayNames")));
                 }
                 if (kind == 2)
                 {
-                    Assert.Equal(!dayOfWeek, Get<RadioButton>(loaded, "radioMonthly1").Checked);
-                    Assert.Equal("March,October", Checked(Get<CheckedListBox>(loaded, "lstMonthlyMonthNames")));
-                    if (dayOfWeek) Assert.Equal(2, Get<ComboBox>(loaded, "cboMonthlyDaysInterval").SelectedIndex);
-                    else Assert.Equal(17m, Get<NumericUpDown>(loaded, "numMonthlyInterval").Value);
+                    Assert.Equal(!dayOfWeek, TestHelper.Get<RadioButton>(loaded, "radioMonthly1").Checked);
+                    Assert.Equal("March,October", Checked(TestHelper.Get<CheckedListBox>(loaded, "lstMonthlyMonthNames")));
+                    if (dayOfWeek) Assert.Equal(2, TestHelper.Get<ComboBox>(loaded, "cboMonthlyDaysInterval").SelectedIndex);
+                    else Assert.Equal(17m, TestHelper.Get<NumericUpDown>(loaded, "numMonthlyInterval").Value);
                 }
-                if (kind == 3) Assert.Equal(onceDate, Get<DateTimePicker>(loaded, "dtpOnce").Value.Date);
-                if (kind == 6) Assert.Equal(25m, Get<NumericUpDown>(loaded, "numIdleInterval").Value);
+                if (kind == 3) Assert.Equal(onceDate, TestHelper.Get<DateTimePicker>(loaded, "dtpOnce").Value.Date);
+                if (kind == 6) Assert.Equal(25m, TestHelper.Get<NumericUpDown>(loaded, "numIdleInterval").Value);
             }
             finally
             {
@@ -157,8 +145,8 @@ namespace QuaneRio.Tests
                 // The page's own scan lists the task files; Invoke needs the handle.
                 SchedularControl listed = new SchedularControl();
                 Assert.NotEqual(IntPtr.Zero, listed.Handle);
-                Call(listed, "ScanForScheduledTasks", new object[] { null });
-                ComboBox list = Get<ComboBox>(listed, "cboSchedules");
+                TestHelper.Call(listed, "ScanForScheduledTasks", new object[] { null });
+                ComboBox list = TestHelper.Get<ComboBox>(listed, "cboSchedules");
                 list.SelectedItem = chosen + ".job";
                 Click(listed, "btnDeleteSchedule_Click");
 
@@ -174,54 +162,22 @@ namespace QuaneRio.Tests
             }
         }
 
-        /// <summary>
-        /// The page refuses with a message box. The click runs on a thread of its own, where a
-        /// timer closes the box; a box that stays open fails the test instead of blocking it.
-        /// </summary>
         [Theory]
-        [InlineData(1, "lstWeeklyDayNames")]
-        [InlineData(2, "lstMonthlyMonthNames")]
-        public void EmptyChoiceIsRefused(int kind, string listName)
+        [InlineData(1, "lstWeeklyDayNames", "Select Weekday")]
+        [InlineData(2, "lstMonthlyMonthNames", "Select Month")]
+        public void EmptyChoiceIsRefused(int kind, string listName, string message)
         {
             string name = NewName();
-            int boxes = 0;
-            Exception error = null;
-            Thread thread = new Thread(delegate ()
-            {
-                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-                {
-                    try
-                    {
-                        SchedularControl page = NewPage(kind, false);
-                        Check(Get<CheckedListBox>(page, listName));
-                        Select(page, name);
-                        // Only the message box is a form of this thread
-                        timer.Interval = 200;
-                        timer.Tick += delegate
-                        {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
-                            {
-                                boxes++;
-                                box.Close();
-                            }
-                        };
-                        timer.Start();
-                        Click(page, "btnCreateSchedule2_Click");
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
             try
             {
-                thread.Start();
-                Assert.True(thread.Join(10000), "the message box was not closed");
-                Assert.Null(error);
-                Assert.Equal(1, boxes);
+                SchedularControl page = NewPage(kind, false);
+                Check(TestHelper.Get<CheckedListBox>(page, listName));
+                Select(page, name);
+                using (MessageBoxAnswerer boxes = new MessageBoxAnswerer(DialogResult.OK))
+                {
+                    Click(page, "btnCreateSchedule2_Click");
+                    Assert.Equal(new string[] { message }, boxes.Texts);
+                }
                 Assert.False(File.Exists(FileOf(name)));
             }
             finally
