@@ -72,6 +72,38 @@ namespace QuaneRio.Tests
         }
 
         /// <summary>
+        /// A registered copy with automatic repair ticked repairs what the scan found at once
+        /// </summary>
+        [Fact]
+        public void RegisteredCopyRepairsAutomaticallyAfterScan()
+        {
+            bool savedAutomatic = AppInstance.Instance.AutomaticallyRepairItemsAfterScanning;
+            AppInstance.Instance.IsRegistered = true;
+            try
+            {
+                using (ScanControl control = new ScanControl())
+                {
+                    control.RefreshData();
+                    TestHelper.Get<CheckBox>(control, "chkAutomaticallyRepairErrors").Checked = true;
+                    CheckedListBox categories = TestHelper.Get<CheckedListBox>(control, "lstSelectScanItems");
+                    for (int i = 0; i < categories.Items.Count; i++)
+                        categories.SetItemChecked(i, (string)categories.Items[i] == "Windows Startup Items");
+
+                    RunToPage(control, "btnScan_Click", 4);
+                }
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RunKey))
+                    Assert.Null(key.GetValue("QuaneRioTestA"));
+            }
+            finally
+            {
+                AppInstance.Instance.IsRegistered = false;
+                AppInstance.Instance.AutomaticallyRepairItemsAfterScanning = savedAutomatic;
+                // Whatever else the repair removed comes back
+                BackupsReader.RevertBackup(BackupsReader.GetValidBackupFiles()[0].FileName, true);
+            }
+        }
+
+        /// <summary>
         /// An unregistered copy is asked first, skips Font Entries and leaves unticked items
         /// </summary>
         [Fact]
