@@ -42,6 +42,65 @@ namespace QuaneRio.Tests
         }
 
         [Fact]
+        public void WindowIsDraggedByItsBackground()
+        {
+            TestHelper.SetFirstUse(0);
+            TestHelper.StartAsProgram();
+            using (new MessageBoxAnswerer(DialogResult.OK))
+            using (Mainform form = new Mainform())
+            {
+                form.Show();
+                form.Location = new Point(100, 100);
+                TestHelper.Call(form, "panel2_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 30, 10, 0));
+                TestHelper.Call(form, "panel2_MouseMove", form, new MouseEventArgs(MouseButtons.Left, 0, 80, 50, 0));
+                TestHelper.Call(form, "panel2_MouseUp", form, new MouseEventArgs(MouseButtons.Left, 1, 80, 50, 0));
+                Assert.Equal(new Point(150, 140), form.Location);
+            }
+        }
+
+        /// <summary>
+        /// Closing only hides the window; the tray's Exit closes it. Show Last Scan pops up the
+        /// last-scan file, or says that there is none.
+        /// </summary>
+        [Fact]
+        public void TrayMenuShowsLastScanAndExitEndsTheProgram()
+        {
+            TestHelper.SetFirstUse(0);
+            TestHelper.StartAsProgram();
+            string lastScan = Path.Combine(Application.StartupPath, "lastscanlog.txt");
+            File.Delete(lastScan);
+            using (new MessageBoxAnswerer(DialogResult.OK))
+            using (Mainform form = new Mainform())
+            {
+                form.Show();
+                Assert.Equal("Last scan information not available", ShowLastScan(form));
+                File.WriteAllText(lastScan, "Last Scan : today");
+                Assert.Equal("Last Scan : today", ShowLastScan(form));
+
+                form.Close();
+                Assert.False(form.Visible);
+                Assert.False(form.IsDisposed);
+                TestHelper.Call(form, "conmenu_Exit_Click", form, EventArgs.Empty);
+                Assert.True(form.IsDisposed);
+            }
+            File.Delete(lastScan);
+        }
+
+        private static string ShowLastScan(Mainform form)
+        {
+            TestHelper.Call(form, "conmenu_showLastScan_Click", form, EventArgs.Empty);
+            foreach (Form open in Application.OpenForms)
+            {
+                TaskbarNotifier notifier = open as TaskbarNotifier;
+                if (notifier == null)
+                    continue;
+                notifier.Dispose();
+                return TestHelper.Get<string>(notifier, "contentText");
+            }
+            return null;
+        }
+
+        [Fact]
         public void LoadRegistersTheProgramToRunOnStartup()
         {
             TestHelper.SetFirstUse(0);
