@@ -16,6 +16,7 @@ namespace QuaneRio.Framework
     {
         private bool selected = false;
         private int firstItem = 0;
+        private DateTime lastReport = DateTime.MinValue;
 
         /// <summary>
         /// Name of the category, equal to the ItemText of its row on the scan page
@@ -130,6 +131,11 @@ namespace QuaneRio.Framework
         {
             if (worker != null && worker.CancellationPending)
                 return false;
+            // One report every few milliseconds is enough: a report for every key floods the
+            // page, which then lags far behind the scan and its Cancel button
+            if (DateTime.Now.Subtract(lastReport).TotalMilliseconds < 50)
+                return true;
+            lastReport = DateTime.Now;
             ReportProgress(worker, ScanItemStatus.Scanning, items.Count - firstItem, location);
             return true;
         }
