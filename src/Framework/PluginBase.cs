@@ -66,7 +66,7 @@ namespace QuaneRio.Framework
 
                     RemoveItem(info);
                     info.IsCleaned = true;
-                    ReportProgress(worker, ScanItemStatus.Scanning, count, info.ErrorMessage);
+                    ReportScanning(worker, count, info.ErrorMessage);
                 }
                 catch (Exception ex)
                 {
@@ -131,13 +131,20 @@ namespace QuaneRio.Framework
         {
             if (worker != null && worker.CancellationPending)
                 return false;
-            // One report every few milliseconds is enough: a report for every key floods the
-            // page, which then lags far behind the scan and its Cancel button
-            if (DateTime.Now.Subtract(lastReport).TotalMilliseconds < 50)
-                return true;
-            lastReport = DateTime.Now;
-            ReportProgress(worker, ScanItemStatus.Scanning, items.Count - firstItem, location);
+            ReportScanning(worker, items.Count - firstItem, location);
             return true;
+        }
+
+        /// <summary>
+        /// Reports Scanning at most every 50 ms: a report for every key or item floods the page,
+        /// which then lags far behind the worker and its Cancel button
+        /// </summary>
+        private void ReportScanning(BackgroundWorker worker, int errorCount, string infoText)
+        {
+            if (DateTime.Now.Subtract(lastReport).TotalMilliseconds < 50)
+                return;
+            lastReport = DateTime.Now;
+            ReportProgress(worker, ScanItemStatus.Scanning, errorCount, infoText);
         }
 
         /// <summary>
