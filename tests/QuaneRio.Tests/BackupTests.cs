@@ -11,19 +11,6 @@ namespace QuaneRio.Tests
 {
     public class BackupTests
     {
-        private static CleaningInfo Item(CleaningType type, string keyPath, string valueName, string filePath, bool selected)
-        {
-            CleaningInfo info = new CleaningInfo();
-            info.PluginName = "Windows Startup Items";
-            info.CleaningType = type;
-            info.Hive = RegistryHive.CurrentUser;
-            info.KeyPath = keyPath;
-            info.ValueName = valueName;
-            info.FilePath = filePath;
-            info.Selected = selected;
-            return info;
-        }
-
         [Fact]
         public void CleanNow_BacksUpValueKeyTreeAndFile_RevertBackupRestoresThem()
         {
@@ -58,10 +45,10 @@ namespace QuaneRio.Tests
                 }
 
                 List<CleaningInfo> items = new List<CleaningInfo>();
-                items.Add(Item(CleaningType.RegistryValue, root, "Lone", "", true));
-                items.Add(Item(CleaningType.RegistryKey, tree, "", "", true));
-                items.Add(Item(CleaningType.File, "", "", shortcut, true));
-                items.Add(Item(CleaningType.RegistryValue, root, "Kept", "", false));
+                items.Add(TestHelper.Item("Windows Startup Items", CleaningType.RegistryValue, root, "Lone", "", true));
+                items.Add(TestHelper.Item("Windows Startup Items", CleaningType.RegistryKey, tree, "", "", true));
+                items.Add(TestHelper.Item("Windows Startup Items", CleaningType.File, "", "", shortcut, true));
+                items.Add(TestHelper.Item("Windows Startup Items", CleaningType.RegistryValue, root, "Kept", "", false));
 
                 string name = BackupHelper.GetUniqueName(Constants.BackupsFolderName);
                 Assert.EndsWith(".zip", name);

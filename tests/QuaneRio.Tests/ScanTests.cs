@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using QuaneRio.Controls;
@@ -46,6 +48,14 @@ namespace QuaneRio.Tests
 
         private static void RunToPage(ScanControl control, string handler, int page)
         {
+            // Mono's Windows Forms context sends the worker's progress and completion to the
+            // thread of one hidden control of its own (a static), made by whichever thread of the
+            // test run came first; this test's thread takes it over, so that they come back here
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Control marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, marshal);
+
             TestHelper.Call(control, handler, control, EventArgs.Empty);
             Assert.True(TestHelper.PumpUntil(() => !control.IsBusy && TestHelper.Get<TabControl>(control, "tabScan").SelectedIndex == page, 30000));
         }
@@ -110,9 +120,9 @@ namespace QuaneRio.Tests
         public void RepairReportsEachCategoryAndSkipsPaidOnesWhenUnregistered()
         {
             List<CleaningInfo> items = AppInstance.Instance.ItemsToClean;
-            items.Add(Item("Windows Startup Items", RunKey, "QuaneRioTestA", true));
-            items.Add(Item("Windows Startup Items", RunKey, "QuaneRioTestB", false));
-            items.Add(Item("Font Entries", TestKey, "font", true));
+            items.Add(TestHelper.Item("Windows Startup Items", CleaningType.RegistryValue, RunKey, "QuaneRioTestA", "", true));
+            items.Add(TestHelper.Item("Windows Startup Items", CleaningType.RegistryValue, RunKey, "QuaneRioTestB", "", false));
+            items.Add(TestHelper.Item("Font Entries", CleaningType.RegistryValue, TestKey, "font", "", true));
             foreach (PluginBase plugin in AppInstance.Instance.PluginsToScan)
                 plugin.Selected = true;
             int backups = BackupsReader.GetValidBackupFiles().Count;
@@ -144,18 +154,6 @@ namespace QuaneRio.Tests
             Assert.Equal(backups + 1, after.Count);
             File.Delete(after[0].FileName);
             Assert.StartsWith("Last Scan : ", File.ReadAllText(Path.Combine(Application.StartupPath, "lastscanlog.txt")));
-        }
-
-        private static CleaningInfo Item(string pluginName, string keyPath, string valueName, bool selected)
-        {
-            CleaningInfo info = new CleaningInfo();
-            info.PluginName = pluginName;
-            info.CleaningType = CleaningType.RegistryValue;
-            info.Hive = RegistryHive.CurrentUser;
-            info.KeyPath = keyPath;
-            info.ValueName = valueName;
-            info.Selected = selected;
-            return info;
         }
     }
 }

@@ -52,6 +52,22 @@ namespace QuaneRio.Tests
                 key.SetValue("FirstUse", DateTime.Today.AddDays(days).ToString("yyyy-MM-dd"));
         }
 
+        /// <summary>
+        /// A problem of the plugin, as a scan adds it, under HKEY_CURRENT_USER
+        /// </summary>
+        public static CleaningInfo Item(string pluginName, CleaningType type, string keyPath, string valueName, string filePath, bool selected)
+        {
+            CleaningInfo info = new CleaningInfo();
+            info.PluginName = pluginName;
+            info.CleaningType = type;
+            info.Hive = RegistryHive.CurrentUser;
+            info.KeyPath = keyPath;
+            info.ValueName = valueName;
+            info.FilePath = filePath;
+            info.Selected = selected;
+            return info;
+        }
+
         public static T Get<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
