@@ -103,6 +103,7 @@ namespace QuaneRio
         {
             ScheduledTasks ts = new ScheduledTasks();
             this.taskNames = ts.GetTaskNames();
+            ts.Dispose();
             // Invoke blocks until the list is filled on the UI thread, so taskNames is not read
             // while it is being replaced.
             this.Invoke(new MethodInvoker(this.UpdateSchedulesTasksList));
@@ -158,6 +159,7 @@ namespace QuaneRio
             {
                 ScheduledTasks ts = new ScheduledTasks();
                 ts.DeleteTask(cboSchedules.SelectedItem.ToString());
+                ts.Dispose();
                 // The entry is removed from the list only after DeleteTask returns. If it throws,
                 // the entry stays listed and the error is logged.
                 cboSchedules.Items.RemoveAt(cboSchedules.SelectedIndex);
@@ -183,7 +185,8 @@ namespace QuaneRio
                 // SelectedItem is dereferenced directly, so this handler expects a selection
                 // whenever the index changes.
                 Task mTask = ts.OpenTask(cboSchedules.SelectedItem.ToString());
-                if (mTask.Triggers.Count == 0) return;
+                ts.Dispose();
+                if (mTask.Triggers.Count == 0) { mTask.Close(); return; }
 
                 Trigger trigger = mTask.Triggers[0];
                 this.dtpScheduleStartDate.Value = trigger.BeginDate;
@@ -260,6 +263,7 @@ namespace QuaneRio
                     // WhichWeek is 1-based and the combo is 0-based, so WhichWeek 1 selects
                     // "first" at index 0. The write path at creation adds the 1 back.
                     this.cboMonthlyDaysInterval.SelectedIndex = (int)(trigger as MonthlyDOWTrigger).WhichWeeks - 1;
+                    this.cboMonthlyDaysNames.SelectedItem = (trigger as MonthlyDOWTrigger).WeekDays.ToString();
                     string th = (trigger as MonthlyDOWTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
                     {
@@ -296,6 +300,7 @@ namespace QuaneRio
                     this.numIdleInterval.Value = mTask.IdleWaitMinutes;
 
                 }
+                mTask.Close();
             }
             catch (Exception)
             {
@@ -418,6 +423,7 @@ namespace QuaneRio
                 // trigger built here. The loader reads only Triggers[0].
                 mTask.Triggers.Clear();
                 mTask.Triggers.Add(t);
+                mTask.IdleWaitMinutes = (short)numIdleInterval.Value;
                 mTask.Save();
                 mTask.Close();
             }
@@ -438,6 +444,7 @@ namespace QuaneRio
                 mTask.Save();
                 mTask.Close();
             }
+            ts.Dispose();
         }
 
         private System.ComponentModel.IContainer components = null;

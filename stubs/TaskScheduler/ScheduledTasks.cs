@@ -9,7 +9,7 @@ namespace TaskScheduler
     /// The tasks folder, LocalApplicationData/TaskScheduler/Tasks. Each task is a file named
     /// "name.job".
     /// </summary>
-    public class ScheduledTasks
+    public class ScheduledTasks : IDisposable
     {
         private string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler", "Tasks");
 
@@ -45,6 +45,13 @@ namespace TaskScheduler
         public void DeleteTask(string name)
         {
             File.Delete(FileNameOf(name));
+        }
+
+        /// <summary>
+        /// Nothing is held open between calls, so there is nothing to release
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         private string FileNameOf(string name)

@@ -107,6 +107,11 @@ namespace TaskScheduler
             this.months = months;
         }
 
+        public DaysOfTheWeek WeekDays
+        {
+            get { return weekDays; }
+        }
+
         public WhichWeek WhichWeeks
         {
             get { return whichWeeks; }

@@ -116,11 +116,42 @@ namespace QuaneRio.Tests
                 {
                     Assert.Equal(!dayOfWeek, TestHelper.Get<RadioButton>(loaded, "radioMonthly1").Checked);
                     Assert.Equal("March,October", Checked(TestHelper.Get<CheckedListBox>(loaded, "lstMonthlyMonthNames")));
-                    if (dayOfWeek) Assert.Equal(2, TestHelper.Get<ComboBox>(loaded, "cboMonthlyDaysInterval").SelectedIndex);
+                    if (dayOfWeek)
+                    {
+                        Assert.Equal(2, TestHelper.Get<ComboBox>(loaded, "cboMonthlyDaysInterval").SelectedIndex);
+                        Assert.Equal("Thursday", TestHelper.Get<ComboBox>(loaded, "cboMonthlyDaysNames").SelectedItem);
+                    }
                     else Assert.Equal(17m, TestHelper.Get<NumericUpDown>(loaded, "numMonthlyInterval").Value);
                 }
                 if (kind == 3) Assert.Equal(onceDate, TestHelper.Get<DateTimePicker>(loaded, "dtpOnce").Value.Date);
                 if (kind == 6) Assert.Equal(25m, TestHelper.Get<NumericUpDown>(loaded, "numIdleInterval").Value);
+            }
+            finally
+            {
+                File.Delete(FileOf(name));
+            }
+        }
+
+        /// <summary>
+        /// A task made weekly and then saved again as an idle task keeps the new idle minutes
+        /// </summary>
+        [Fact]
+        public void ExistingTaskChangedToIdleTakesTheNewMinutes()
+        {
+            string name = NewName();
+            try
+            {
+                SchedularControl page = NewPage(1, false);
+                Select(page, name);
+                Click(page, "btnCreateSchedule2_Click");
+                TestHelper.Get<ComboBox>(page, "cboScheduleInterval").SelectedIndex = 6;
+                TestHelper.Get<NumericUpDown>(page, "numIdleInterval").Value = 40;
+                Click(page, "btnCreateSchedule2_Click");
+
+                SchedularControl loaded = new SchedularControl();
+                Select(loaded, name + ".job");
+                Assert.Equal(6, TestHelper.Get<ComboBox>(loaded, "cboScheduleInterval").SelectedIndex);
+                Assert.Equal(40m, TestHelper.Get<NumericUpDown>(loaded, "numIdleInterval").Value);
             }
             finally
             {
