@@ -359,8 +359,12 @@ namespace QuaneRio
             Rectangle rect3 = new Rectangle(panel2.Width - 50, 0, 50, 25);
 
             g.FillRectangle(brush2, rect);
-            g.DrawRectangle(new Pen(Color.FromArgb(0, 107, 176), 6), rect2);
+            using (Pen pen = new Pen(Color.FromArgb(0, 107, 176), 6))
+                g.DrawRectangle(pen, rect2);
             g.FillRectangle(brush3, rect3);
+            brush2.Dispose();
+            brush3.Dispose();
+            g.Dispose();
 
             panel2.BackgroundImage = tmpImg;
         }
@@ -403,12 +407,12 @@ namespace QuaneRio
         }
         /// <summary>
         /// Every close is cancelled and the window is only hidden to the tray unless CloseFlag is
-        /// set. Only the tray Exit item sets it, so btnClose and Alt+F4 both keep the process
-        /// running.
+        /// set or Windows is shutting down or logging off. Only the tray Exit item sets CloseFlag,
+        /// so btnClose and Alt+F4 both keep the process running.
         /// </summary>
         private void Mainform_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (CloseFlag == false)
+            if (CloseFlag == false && e.CloseReason != CloseReason.WindowsShutDown)
             {
                 e.Cancel = true;
                 this.Visible = false;
@@ -474,8 +478,11 @@ namespace QuaneRio
             g.FillRectangle(brush2, rect2);
             g.FillRectangle(brush3, rect1);
 
-            g.DrawRectangle(new Pen(System.Drawing.Brushes.Black), rect1);
-            g.DrawRectangle(new Pen(System.Drawing.Brushes.Black), rect3);
+            g.DrawRectangle(Pens.Black, rect1);
+            g.DrawRectangle(Pens.Black, rect3);
+            brush2.Dispose();
+            brush3.Dispose();
+            g.Dispose();
 
 
 

@@ -22,8 +22,8 @@ namespace QuaneRio
             foreach (string arg in commandLine)
             {
                 // A "/u=<product>" switch skips the whole UI and hands the product code to msiexec
-                // for uninstall; an argument of just "/u" has no second part and throws here.
-                if (arg.Split('=')[0].ToLower() == "/u")
+                // for uninstall; an argument of just "/u" has no product code and is passed over.
+                if (arg.Split('=')[0].ToLower() == "/u" && arg.Contains("="))
                 {
                     string logFileUninstaller = arg.Split('=')[1];
 

@@ -80,6 +80,10 @@ namespace QuaneRio.Tests
                 form.Close();
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
+                // Windows shutting down or logging off is not held up
+                FormClosingEventArgs shutDown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                TestHelper.Call(form, "Mainform_FormClosing", form, shutDown);
+                Assert.False(shutDown.Cancel);
                 TestHelper.Call(form, "conmenu_Exit_Click", form, EventArgs.Empty);
                 Assert.True(form.IsDisposed);
             }
