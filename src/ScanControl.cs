@@ -228,6 +228,8 @@ namespace QuaneRio
 
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                Logging.Logger.LogError("ScanControl.Worker", e.Error.Message, e.Error.StackTrace);
             if (totalErrorsCount >= 0)
                 System.IO.File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\lastscanlog.txt", "Last Scan : " + System.DateTime.Now.ToString() + System.Environment.NewLine + "Errors Detected : " + totalErrorsCount.ToString());
 
@@ -256,9 +258,10 @@ namespace QuaneRio
                     c.Status = ScanItemStatus.NotScanned;
                 }
 
-                // With automatic repair on, repair starts straight from the results without the
-                // user clicking a button. The checkbox is enabled only for registered users.
-                if (this.chkAutomaticallyRepairErrors.Checked)
+                // With automatic repair on, repair starts straight from the results of a scan that
+                // ran to its end, without the user clicking a button. The checkbox is enabled only
+                // for registered users.
+                if (this.chkAutomaticallyRepairErrors.Checked && e.Error == null && !e.Cancelled)
                 {
                     btnRepairProblems2_Click(this, null);
                 }
@@ -376,6 +379,7 @@ namespace QuaneRio
 
                     plugin.ScanNow(sender as BackgroundWorker, AppInstance.Instance.ItemsToClean);
                 }
+                e.Cancel = (sender as BackgroundWorker).CancellationPending;
             }
             else
             {

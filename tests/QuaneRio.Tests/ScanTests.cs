@@ -46,7 +46,7 @@ namespace QuaneRio.Tests
             Registry.CurrentUser.DeleteSubKeyTree(TestKey, false);
         }
 
-        private static void RunToPage(ScanControl control, string handler, int page)
+        private static void RunToPage(ScanControl control, string handler, int page, bool cancelAtFirstReport = false)
         {
             // Mono's Windows Forms context sends the worker's progress and completion to the
             // thread of one hidden control of its own (a static), made by whichever thread of the
@@ -55,9 +55,34 @@ namespace QuaneRio.Tests
             Control marshal = new Control();
             marshal.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, marshal);
+            if (cancelAtFirstReport)
+                SynchronizationContext.SetSynchronizationContext(new CancelAtFirstReport(control));
 
             TestHelper.Call(control, handler, control, EventArgs.Empty);
             Assert.True(TestHelper.PumpUntil(() => !control.IsBusy && TestHelper.Get<TabControl>(control, "tabScan").SelectedIndex == page, 30000));
+        }
+
+        /// <summary>
+        /// Hands the worker's reports on to the Windows Forms context, and clicks the page's Cancel
+        /// at the first one: the user cancels while the scan runs, however fast the scan is
+        /// </summary>
+        private sealed class CancelAtFirstReport : SynchronizationContext
+        {
+            private SynchronizationContext forms = SynchronizationContext.Current;
+            private ScanControl control;
+
+            public CancelAtFirstReport(ScanControl control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                if (control != null)
+                    TestHelper.Call(control, "btnScanCancel_Click", control, EventArgs.Empty);
+                control = null;
+                forms.Post(d, state);
+            }
         }
 
         [Fact]
@@ -82,7 +107,8 @@ namespace QuaneRio.Tests
         }
 
         /// <summary>
-        /// A registered copy with automatic repair ticked repairs what the scan found at once
+        /// A registered copy with automatic repair ticked repairs what the scan found at once, but
+        /// not what a scan that the user cancelled found
         /// </summary>
         [Fact]
         public void RegisteredCopyRepairsAutomaticallyAfterScan()
@@ -98,6 +124,11 @@ namespace QuaneRio.Tests
                     CheckedListBox categories = TestHelper.Get<CheckedListBox>(control, "lstSelectScanItems");
                     for (int i = 0; i < categories.Items.Count; i++)
                         categories.SetItemChecked(i, (string)categories.Items[i] == "Windows Startup Items");
+
+                    RunToPage(control, "btnScan_Click", 2, true);
+                    Assert.False(TestHelper.PumpUntil(() => TestHelper.Get<TabControl>(control, "tabScan").SelectedIndex != 2, 500));
+                    using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RunKey))
+                        Assert.NotNull(key.GetValue("QuaneRioTestA"));
 
                     RunToPage(control, "btnScan_Click", 4);
                 }
