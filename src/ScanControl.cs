@@ -230,7 +230,7 @@ namespace QuaneRio
         {
             if (e.Error != null)
                 Logging.Logger.LogError("ScanControl.Worker", e.Error.Message, e.Error.StackTrace);
-            if (totalErrorsCount >= 0)
+            if (totalErrorsCount >= 0 && e.Error == null && !e.Cancelled)
                 System.IO.File.WriteAllText(System.Windows.Forms.Application.StartupPath + "\\lastscanlog.txt", "Last Scan : " + System.DateTime.Now.ToString() + System.Environment.NewLine + "Errors Detected : " + totalErrorsCount.ToString());
 
 

@@ -125,8 +125,11 @@ namespace QuaneRio.Tests
                     for (int i = 0; i < categories.Items.Count; i++)
                         categories.SetItemChecked(i, (string)categories.Items[i] == "Windows Startup Items");
 
+                    string lastScan = Path.Combine(Application.StartupPath, "lastscanlog.txt");
+                    File.Delete(lastScan);
                     RunToPage(control, "btnScan_Click", 2, true);
                     Assert.False(TestHelper.PumpUntil(() => TestHelper.Get<TabControl>(control, "tabScan").SelectedIndex != 2, 500));
+                    Assert.False(File.Exists(lastScan));
                     using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RunKey))
                         Assert.NotNull(key.GetValue("QuaneRioTestA"));
 
