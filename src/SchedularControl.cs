@@ -193,7 +193,7 @@ namespace QuaneRio
                 if (trigger is DailyTrigger)
                 {
                     this.cboScheduleInterval.SelectedIndex = 0;
-                    this.dtpDailyInterval.Value = (trigger as DailyTrigger).DaysInterval;
+                    this.numDailyInterval.Value = (trigger as DailyTrigger).DaysInterval;
                     // The time picker shows only hours and minutes, so the trigger's start time is
                     // placed on today's date. Only hour and minute are kept and seconds are set to
                     // zero.
@@ -220,10 +220,10 @@ namespace QuaneRio
                     // WeekDays is a flags value, so ToString gives a comma list such as "Monday,
                     // Friday". Each list entry is checked when its enum name appears in that text,
                     // which works because the list items were filled from the same enum names.
-                    string yyyyy = (trigger as WeeklyTrigger).WeekDays.ToString();
+                    string weekDays = (trigger as WeeklyTrigger).WeekDays.ToString();
                     for (int i = 0; i < lstWeeklyDayNames.Items.Count; i++)
                     {
-                        lstWeeklyDayNames.SetItemChecked(i, yyyyy.Contains(lstWeeklyDayNames.Items[i].ToString()));
+                        lstWeeklyDayNames.SetItemChecked(i, weekDays.Contains(lstWeeklyDayNames.Items[i].ToString()));
                     }
                 }
 
@@ -244,10 +244,10 @@ namespace QuaneRio
 
                     // The same name matching is used for months. The list items come from
                     // MonthsOfTheYear names, so they match the parts of the flags string.
-                    string th = (trigger as MonthlyTrigger).Months.ToString();
+                    string months = (trigger as MonthlyTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
                     {
-                        lstMonthlyMonthNames.SetItemChecked(i, th.Contains(lstMonthlyMonthNames.Items[i].ToString()));
+                        lstMonthlyMonthNames.SetItemChecked(i, months.Contains(lstMonthlyMonthNames.Items[i].ToString()));
                     }
                 }
 
@@ -264,10 +264,10 @@ namespace QuaneRio
                     // "first" at index 0. The write path at creation adds the 1 back.
                     this.cboMonthlyDaysInterval.SelectedIndex = (int)(trigger as MonthlyDOWTrigger).WhichWeeks - 1;
                     this.cboMonthlyDaysNames.SelectedItem = (trigger as MonthlyDOWTrigger).WeekDays.ToString();
-                    string th = (trigger as MonthlyDOWTrigger).Months.ToString();
+                    string months = (trigger as MonthlyDOWTrigger).Months.ToString();
                     for (int i = 0; i < lstMonthlyMonthNames.Items.Count; i++)
                     {
-                        lstMonthlyMonthNames.SetItemChecked(i, th.Contains(lstMonthlyMonthNames.Items[i].ToString()));
+                        lstMonthlyMonthNames.SetItemChecked(i, months.Contains(lstMonthlyMonthNames.Items[i].ToString()));
                     }
                 }
 
@@ -328,7 +328,7 @@ namespace QuaneRio
             if (cboSchedules.SelectedItem == null) { this.cboSchedules.Items.Add(string.Format("QuaneRio_ {0}_Task", DateTime.Now.Ticks)); this.cboSchedules.SelectedIndex = this.cboSchedules.Items.Count - 1; }
 
             TaskScheduler.Trigger t = null;
-            DaysOfTheWeek f;
+            DaysOfTheWeek weekDays;
             // These cases follow the item order of cboScheduleInterval, so adding or reordering
             // items there means changing these indexes. The same applies to the loader above.
             switch (cboScheduleInterval.SelectedIndex)
@@ -336,7 +336,7 @@ namespace QuaneRio
                 case 0://day
                     t = new DailyTrigger((short)dtpScheduleStartTime.Value.Hour,
                          (short)dtpScheduleStartTime.Value.Minute,
-                        (short)dtpDailyInterval.Value
+                        (short)numDailyInterval.Value
                         );
                     break;
                 case 1://week
@@ -350,13 +350,13 @@ namespace QuaneRio
                     // The flags value is seeded with the first checked day. The loop ORs that day
                     // in again, which changes nothing because OR is idempotent. Seeding avoids
                     // relying on a zero enum member.
-                    f = (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), this.lstWeeklyDayNames.CheckedItems[0].ToString(), true);
+                    weekDays = (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), this.lstWeeklyDayNames.CheckedItems[0].ToString(), true);
                     foreach (string day in this.lstWeeklyDayNames.CheckedItems)
                     {
-                        f |= (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), day, true);
+                        weekDays |= (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), day, true);
                     }
                     t = new WeeklyTrigger((short)dtpScheduleStartTime.Value.Hour,
-                         (short)dtpScheduleStartTime.Value.Minute, f, (short)numWeeklyInterval.Value);
+                         (short)dtpScheduleStartTime.Value.Minute, weekDays, (short)numWeeklyInterval.Value);
                     break;
 
                 
@@ -367,11 +367,11 @@ namespace QuaneRio
                         MessageBox.Show("Select Month");
                         return;
                     }
-                    MonthsOfTheYear gg = (MonthsOfTheYear)Enum.Parse(typeof(MonthsOfTheYear), this.lstMonthlyMonthNames.CheckedItems[0].ToString(), true);
+                    MonthsOfTheYear months = (MonthsOfTheYear)Enum.Parse(typeof(MonthsOfTheYear), this.lstMonthlyMonthNames.CheckedItems[0].ToString(), true);
 
                     foreach (string day in this.lstMonthlyMonthNames.CheckedItems)
                     {
-                        gg |= (MonthsOfTheYear)Enum.Parse(typeof(MonthsOfTheYear), day, true);
+                        months |= (MonthsOfTheYear)Enum.Parse(typeof(MonthsOfTheYear), day, true);
                     }
                     // "Day" builds a day-of-month trigger. "The" builds an nth-weekday trigger
                     // from the two combos.
@@ -379,13 +379,13 @@ namespace QuaneRio
                         t = new MonthlyTrigger((short)dtpScheduleStartTime.Value.Hour,
                             (short)dtpScheduleStartTime.Value.Minute,
                             new int[] { (int)numMonthlyInterval.Value },
-                            gg);
+                            months);
                     else
                         t = new MonthlyDOWTrigger((short)dtpScheduleStartTime.Value.Hour,
                              (short)dtpScheduleStartTime.Value.Minute,
                              (DaysOfTheWeek)Enum.Parse(typeof(DaysOfTheWeek), this.cboMonthlyDaysNames.SelectedItem.ToString()),
-                            (WhichWeek)(short)(cboMonthlyDaysInterval.SelectedIndex + 1),
-                             gg
+                            (WhichWeek)(cboMonthlyDaysInterval.SelectedIndex + 1),
+                             months
                             );
                     
 
@@ -470,7 +470,7 @@ namespace QuaneRio
             this.tabScheduleInterval = new QuaneRio.Controls.CustomTabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.label7 = new System.Windows.Forms.Label();
-            this.dtpDailyInterval = new System.Windows.Forms.NumericUpDown();
+            this.numDailyInterval = new System.Windows.Forms.NumericUpDown();
             this.label8 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
@@ -517,7 +517,7 @@ namespace QuaneRio
             this.roundPanel1.SuspendLayout();
             this.tabScheduleInterval.SuspendLayout();
             this.tabPage1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dtpDailyInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDailyInterval)).BeginInit();
             this.tabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numWeeklyInterval)).BeginInit();
             this.tabPage3.SuspendLayout();
@@ -651,7 +651,7 @@ namespace QuaneRio
             // 
             this.tabPage1.BackColor = System.Drawing.Color.White;
             this.tabPage1.Controls.Add(this.label7);
-            this.tabPage1.Controls.Add(this.dtpDailyInterval);
+            this.tabPage1.Controls.Add(this.numDailyInterval);
             this.tabPage1.Controls.Add(this.label8);
             this.tabPage1.Controls.Add(this.label9);
             this.tabPage1.Location = new System.Drawing.Point(4, 5);
@@ -670,23 +670,23 @@ namespace QuaneRio
             this.label7.TabIndex = 21;
             this.label7.Text = "day(s)";
             // 
-            // dtpDailyInterval
+            // numDailyInterval
             // 
-            this.dtpDailyInterval.Location = new System.Drawing.Point(91, 57);
-            this.dtpDailyInterval.Maximum = new decimal(new int[] {
+            this.numDailyInterval.Location = new System.Drawing.Point(91, 57);
+            this.numDailyInterval.Maximum = new decimal(new int[] {
             9999,
             0,
             0,
             0});
-            this.dtpDailyInterval.Minimum = new decimal(new int[] {
+            this.numDailyInterval.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.dtpDailyInterval.Name = "dtpDailyInterval";
-            this.dtpDailyInterval.Size = new System.Drawing.Size(67, 20);
-            this.dtpDailyInterval.TabIndex = 20;
-            this.dtpDailyInterval.Value = new decimal(new int[] {
+            this.numDailyInterval.Name = "numDailyInterval";
+            this.numDailyInterval.Size = new System.Drawing.Size(67, 20);
+            this.numDailyInterval.TabIndex = 20;
+            this.numDailyInterval.Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -1155,7 +1155,7 @@ namespace QuaneRio
             this.tabScheduleInterval.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dtpDailyInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numDailyInterval)).EndInit();
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numWeeklyInterval)).EndInit();
@@ -1194,7 +1194,7 @@ namespace QuaneRio
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.NumericUpDown dtpDailyInterval;
+        private System.Windows.Forms.NumericUpDown numDailyInterval;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.CheckedListBox lstWeeklyDayNames;

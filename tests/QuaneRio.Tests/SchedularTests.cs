@@ -69,7 +69,7 @@ namespace QuaneRio.Tests
             TestHelper.Get<DateTimePicker>(page, "dtpScheduleStartTime").Value = DateTime.Today.AddHours(7).AddMinutes(42);
             TestHelper.Get<DateTimePicker>(page, "dtpScheduleStartDate").Value = startDate;
             TestHelper.Get<DateTimePicker>(page, "dtpOnce").Value = onceDate;
-            TestHelper.Get<NumericUpDown>(page, "dtpDailyInterval").Value = 3;
+            TestHelper.Get<NumericUpDown>(page, "numDailyInterval").Value = 3;
             TestHelper.Get<NumericUpDown>(page, "numWeeklyInterval").Value = 2;
             TestHelper.Get<NumericUpDown>(page, "numMonthlyInterval").Value = 17;
             TestHelper.Get<NumericUpDown>(page, "numIdleInterval").Value = 25;
@@ -106,7 +106,7 @@ namespace QuaneRio.Tests
                 DateTime time = TestHelper.Get<DateTimePicker>(loaded, "dtpScheduleStartTime").Value;
                 if (kind < 4) Assert.Equal("07:42", time.ToString("HH:mm"));
                 if (kind < 3) Assert.Equal(startDate, TestHelper.Get<DateTimePicker>(loaded, "dtpScheduleStartDate").Value.Date);
-                if (kind == 0) Assert.Equal(3m, TestHelper.Get<NumericUpDown>(loaded, "dtpDailyInterval").Value);
+                if (kind == 0) Assert.Equal(3m, TestHelper.Get<NumericUpDown>(loaded, "numDailyInterval").Value);
                 if (kind == 1)
                 {
                     Assert.Equal(2m, TestHelper.Get<NumericUpDown>(loaded, "numWeeklyInterval").Value);
