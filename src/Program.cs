@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using QuaneRio.Plugins;
-using QuaneRio.Framework;
 using QuaneRio.Logging;
 using QuaneRio.LanguageManager;
 using System.Threading;
@@ -25,15 +24,15 @@ namespace QuaneRio
                 // for uninstall; an argument of just "/u" has no product code and is passed over.
                 if (arg.Split('=')[0].ToLower() == "/u" && arg.Contains("="))
                 {
-                    string logFileUninstaller = arg.Split('=')[1];
+                    string productCode = arg.Split('=')[1];
 
-                    string windir=System.Environment.GetFolderPath(Environment.SpecialFolder.System);
+                    string systemFolder=System.Environment.GetFolderPath(Environment.SpecialFolder.System);
 
                     // Quotes are stripped before wrapping the value in a fresh pair, so a quoted
                     // argument cannot close the quoting early. Example: /u="{X}" gives /x "{X}".
                     System.Diagnostics.ProcessStartInfo p = new
-                     System.Diagnostics.ProcessStartInfo(windir + "\\msiexec.exe",
-                    "/x \"" + logFileUninstaller.Replace("\"", "") + "\""); 
+                     System.Diagnostics.ProcessStartInfo(systemFolder + "\\msiexec.exe",
+                    "/x \"" + productCode.Replace("\"", "") + "\""); 
                     System.Diagnostics.Process.Start(p);
                     // No message loop has started yet, so this exit only matters for consistency;
                     // the return is what actually ends the process.
@@ -71,31 +70,18 @@ namespace QuaneRio
 
                     // The order of registration sets the order of PluginsToScan, which is also the
                     // order of names in the default LastSelectedPlugins string.
-                    PluginBase plugin;
-                    plugin = new COMActiveXPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new UninstallEntriesPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new FontEntriesPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new SharedDllsPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new AppPathsPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new VXDSectionPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new HelpEntriesPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new StartupItemsPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new FilePathReferencesPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new LinksPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new EmptyRegistryKeysPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
-                    plugin = new FileAssociationsPlugin();
-                    AppInstance.Instance.PluginsToScan.Add(plugin);
+                    AppInstance.Instance.PluginsToScan.Add(new COMActiveXPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new UninstallEntriesPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new FontEntriesPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new SharedDllsPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new AppPathsPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new VXDSectionPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new HelpEntriesPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new StartupItemsPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new FilePathReferencesPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new LinksPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new EmptyRegistryKeysPlugin());
+                    AppInstance.Instance.PluginsToScan.Add(new FileAssociationsPlugin());
 
                     // Any unhandled exception on the UI thread is logged and then ends the
                     // application rather than showing the default error dialog.
