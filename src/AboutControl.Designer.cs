@@ -29,7 +29,7 @@ namespace QuaneRio
             this.lblAboutTitle = new QuaneRio.Controls.MultiFontLabel();
             this.tabRegister = new QuaneRio.Controls.CustomTabControl();
             this.tpRegister = new System.Windows.Forms.TabPage();
-            this.lblGetLicenseKey2 = new QuaneRio.Controls.GlassButton();
+            this.btnGetLicenseKey = new QuaneRio.Controls.GlassButton();
             this.btnRegister2 = new QuaneRio.Controls.GlassButton();
             this.txtLicenseKey = new System.Windows.Forms.TextBox();
             this.lblMessage = new System.Windows.Forms.Label();
@@ -70,7 +70,7 @@ namespace QuaneRio
             // tpRegister
             // 
             this.tpRegister.BackColor = System.Drawing.Color.White;
-            this.tpRegister.Controls.Add(this.lblGetLicenseKey2);
+            this.tpRegister.Controls.Add(this.btnGetLicenseKey);
             this.tpRegister.Controls.Add(this.btnRegister2);
             this.tpRegister.Controls.Add(this.txtLicenseKey);
             this.tpRegister.Controls.Add(this.lblMessage);
@@ -83,17 +83,17 @@ namespace QuaneRio
             this.tpRegister.TabIndex = 0;
             this.tpRegister.Text = "tabPage1";
             // 
-            // lblGetLicenseKey2
+            // btnGetLicenseKey
             // 
-            this.lblGetLicenseKey2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblGetLicenseKey2.Location = new System.Drawing.Point(396, 141);
-            this.lblGetLicenseKey2.Name = "lblGetLicenseKey2";
-            this.lblGetLicenseKey2.Size = new System.Drawing.Size(136, 29);
-            this.lblGetLicenseKey2.TabIndex = 55;
-            this.lblGetLicenseKey2.Text = "Get License Key";
-            this.lblGetLicenseKey2.ThemeColor = System.Drawing.Color.Orange;
-            this.lblGetLicenseKey2.UseVisualStyleBackColor = true;
-            this.lblGetLicenseKey2.Click += new System.EventHandler(this.lblGetLicenseKey2_Click);
+            this.btnGetLicenseKey.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGetLicenseKey.Location = new System.Drawing.Point(396, 141);
+            this.btnGetLicenseKey.Name = "btnGetLicenseKey";
+            this.btnGetLicenseKey.Size = new System.Drawing.Size(136, 29);
+            this.btnGetLicenseKey.TabIndex = 55;
+            this.btnGetLicenseKey.Text = "Get License Key";
+            this.btnGetLicenseKey.ThemeColor = System.Drawing.Color.Orange;
+            this.btnGetLicenseKey.UseVisualStyleBackColor = true;
+            this.btnGetLicenseKey.Click += new System.EventHandler(this.btnGetLicenseKey_Click);
             // 
             // btnRegister2
             // 
@@ -216,7 +216,7 @@ namespace QuaneRio
         private Label lblLicenseRegistered;
         private Label lblCopyRight;
         private Button btnRenewLicense;
-        private GlassButton lblGetLicenseKey2;
+        private GlassButton btnGetLicenseKey;
         private GlassButton btnRegister2;
 
     }

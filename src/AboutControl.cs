@@ -38,7 +38,7 @@ namespace QuaneRio
             btnRenewLicense.Text = LangManager.Instance.GetTranslation("registerControl.btnRenewLicense", "Renew License");            
             lblLicenseRegistered.Text = LangManager.Instance.GetTranslation("registerControl.lblLicenseRegistered", "Your RegCure License has been registered.");
             lblCopyRight.Text = LangManager.Instance.GetTranslation("registerControl.lblCopyRight", "(c) Copyrights Reserved");
-            lblGetLicenseKey2.Text = LangManager.Instance.GetTranslation("registerControl.btnGetLicenseKey", "Get License Key");            
+            btnGetLicenseKey.Text = LangManager.Instance.GetTranslation("registerControl.btnGetLicenseKey", "Get License Key");            
 
         }
       
@@ -79,7 +79,7 @@ namespace QuaneRio
 
         #endregion
 
-        #region Yum
+        #region Event Handlers
 
         private void btnRegister_Click(object sender, EventArgs e)
         {
@@ -102,7 +102,7 @@ namespace QuaneRio
             
         }
 
-        private void lblGetLicenseKey2_Click(object sender, EventArgs e)
+        private void btnGetLicenseKey_Click(object sender, EventArgs e)
         {
             Process.Start(LangManager.Instance.GetTranslation("RegisterPage", "http://www.registry-cleaner.example/registrar"));     
         }

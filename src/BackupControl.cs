@@ -109,9 +109,9 @@ namespace QuaneRio
 
         private void RestoreBackups(object userState)
         {
-            List<string> backups = (List<string>)userState;
+            List<string> backupNames = (List<string>)userState;
 
-            foreach (string backupFileName in backups)
+            foreach (string backupFileName in backupNames)
             {
                 string filePath = Path.Combine(Constants.BackupsFolderName, backupFileName + ".zip");
                 if (File.Exists(filePath))

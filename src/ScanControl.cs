@@ -496,9 +496,9 @@ namespace QuaneRio
             foreach (PluginBase plugin in AppInstance.Instance.PluginsToScan)
             {
                 plugin.Selected = false;
-                foreach (string x in this.lstSelectScanItems.CheckedItems)
+                foreach (string checkedName in this.lstSelectScanItems.CheckedItems)
                 {
-                    if (plugin.PluginName == x)
+                    if (plugin.PluginName == checkedName)
                     {
                         found = true;
                         plugin.Selected = true;
